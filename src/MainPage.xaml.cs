@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Ink;
@@ -40,8 +41,7 @@ namespace SilverlightApplicationWithBinding
            (sender as RadTileViewItem).TileState = TileViewItemState.Minimized;
         }
         /// <summary>
-        /// Each click changes the minimized column by 10; the minus handler does no bounds check,
-        /// so repeated clicks can drive it toward or below zero.
+        /// Each click changes the minimized column by 10; the minus handler stops at zero.
         /// </summary>
         private void WidthPlus_Click(object sender, RoutedEventArgs e)
         {
@@ -50,7 +50,7 @@ namespace SilverlightApplicationWithBinding
 
         private void WidthMinus_Click(object sender, RoutedEventArgs e)
         {
-            this.tileView1.MinimizedColumnWidth -= 10;
+            this.tileView1.MinimizedColumnWidth = Math.Max(0, this.tileView1.MinimizedColumnWidth - 10);
         }
 
         private void HeightPlus_Click(object sender, RoutedEventArgs e)
@@ -72,7 +72,7 @@ namespace SilverlightApplicationWithBinding
             for (int currentItem = 0; currentItem < tileView1.Items.Count; currentItem++)
             {
                 RadTileViewItem tvi = tileView1.ItemContainerGenerator.ContainerFromIndex(currentItem) as RadTileViewItem;
-                tvi.MinimizedHeight -= 10;
+                tvi.MinimizedHeight = Math.Max(0, tvi.MinimizedHeight - 10);
             }
             this.tileView1.UpdateItemsSizeAndPosition();
         }
